@@ -1,0 +1,21 @@
+using System;
+
+/// <summary>
+/// Plays the engine's part for the two scenes' scripts: starts scene 0 on a 1024x768 screen, then
+/// runs each line of standard input and lists the screen.
+/// </summary>
+public static class Program {
+
+	public static void Main()
+	{
+		Scenes.Start(0);
+		string line;
+		while ((line = Console.ReadLine()) != null)
+		{
+			if (Scenes.Run(line))
+				Console.Write(Scenes.Listing());
+			else
+				Console.WriteLine("commands: click X Y (screen pixels), wait S (seconds), and in a level: park, crash, cargo");
+		}
+	}
+}

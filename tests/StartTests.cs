@@ -1,0 +1,33 @@
+using UnityEngine;
+using Xunit;
+
+// The engine's state is static, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test starts from a fresh engine, as a new run of the game does.</summary>
+public abstract class SceneTest {
+
+	protected SceneTest()
+	{
+		Engine.Reset();
+		MainMenu.boatselect = false;
+	}
+
+	protected static void Run(params string[] lines)
+	{
+		foreach (string line in lines)
+			Assert.True(Scenes.Run(line), line);
+	}
+}
+
+public class StartTests : SceneTest {
+
+	[Fact]
+	public void BoatButtonOnTheMenuLoadsTheFirstLevel()
+	{
+		Scenes.Start(0);
+		Run("click 700 600");
+		Assert.Equal(1, Application.loadedLevel);
+		Assert.NotNull(Scenes.level);
+	}
+}
