@@ -317,8 +317,22 @@ public class MainMenu : MonoBehaviour {
 		GUI.matrix = svMat; // restore matrix
 	}
 
+		// A level writes "ShowAddfullscreen" when it ends or is left; the menu shows one fullscreen
+		// ad for it, the way the boat button does, and clears the flag.
 		void showAds()
 		{
+		if(PlayerPrefs.GetString("ShowAddfullscreen")=="true")
+		{
+			if(Advertisement.IsReady())
+			{
+				Advertisement.Show();
+			}
+			else
+			{
+				admobCallInstance.ShowInterstitial();
+			}
+			PlayerPrefs.SetString("ShowAddfullscreen","false");
+		}
 	}
 
 }
