@@ -1,14 +1,15 @@
 using System;
 
 /// <summary>
-/// Plays the engine's part for the two scenes' scripts: starts scene 0 on a 1024x768 screen, then
-/// runs each line of standard input and lists the screen.
+/// Plays the engine's part for the two scenes' scripts: starts scene 0, or the scene given as the
+/// argument as the editor's play button does, then runs each line of standard input and lists the
+/// screen.
 /// </summary>
 public static class Program {
 
-	public static void Main()
+	public static void Main(string[] args)
 	{
-		Scenes.Start(0);
+		Scenes.Start(args.Length > 0 ? int.Parse(args[0]) : 0);
 		string line;
 		while ((line = Console.ReadLine()) != null)
 		{
