@@ -23,11 +23,11 @@ public abstract class SceneTest {
 public class StartTests : SceneTest {
 
 	[Fact]
-	public void BoatButtonOnTheMenuLoadsTheFirstLevel()
+	public void BoatButtonOnTheMenuLoadsTheFirstLevelAndItsClockRuns()
 	{
 		Scenes.Start(0);
-		Run("click 700 600");
-		Assert.Equal(1, Application.loadedLevel);
-		Assert.NotNull(Scenes.level);
+		Run("click 700 600", "wait 1");
+		Assert.StartsWith("scene 1\n", Scenes.Listing());
+		Assert.Contains("label \"01:29\" timestyle", Scenes.Listing());
 	}
 }
