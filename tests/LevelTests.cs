@@ -85,6 +85,30 @@ public class LevelTests : SceneTest {
 	}
 
 	[Fact]
+	public void TrailerLevelClearsOnlyWithTheTrailerParked()
+	{
+		Scenes.Start(2);
+		Scenes.level.isTrailer = true;
+		Run("park", "wait 2.1");
+		Assert.Equal("", PlayerPrefs.GetString("level2Cleared"));
+		Assert.False(Shows("Level Clear"));
+		Scenes.level.trailerParked = true;
+		Run("wait 2.1");
+		Assert.Equal("true", PlayerPrefs.GetString("level2Cleared"));
+		Assert.True(Shows("Level Clear"));
+	}
+
+	// The pause button still shows on a clear screen; Next at 500,270 is clear of Continue.
+	[Fact]
+	public void NextLevelAfterPausingOnTheClearScreenLoadsItRunning()
+	{
+		Scenes.Start(2);
+		Run("park", "wait 2.1", "click 40 50", "click 500 270", "wait 1");
+		Assert.Equal(3, Application.loadedLevel);
+		Assert.True(Scenes.level.timeLeft < Scenes.TimeLimit);
+	}
+
+	[Fact]
 	public void LevelClearOffersPlayAgainAndHome()
 	{
 		Scenes.Start(2);
@@ -109,7 +133,7 @@ public class LevelTests : SceneTest {
 	}
 
 	[Fact]
-	public void CargoLossEndsTheRunWithoutGameOverScreen()
+	public void CargoLossEndsTheRunOnTheGameOverScreen()
 	{
 		Scenes.Start(2);
 		Run("cargo");
@@ -117,7 +141,10 @@ public class LevelTests : SceneTest {
 		Run("wait 1");
 		Assert.True(CarRunOver());
 		Assert.Equal(stopped, Scenes.level.timeLeft);
-		Assert.Empty(Engine.drawn.FindAll(d => d.kind != "texture"));
+		Assert.True(Shows("Game Over"));
+		Run("click 500 300");
+		Assert.Equal(2, Application.loadedLevel);
+		Assert.Equal(Scenes.TimeLimit, Scenes.level.timeLeft);
 	}
 
 	[Fact]

@@ -51,7 +51,7 @@ public class MenuTests : SceneTest {
 		Scenes.Start(0);
 		Run("click 700 600");
 		Assert.Equal(1, Application.loadedLevel);
-		Assert.Equal(new[] { "Buttonclicksound" }, Engine.sounds);
+		Assert.Equal(new[] { "Menu", "Buttonclicksound" }, Engine.sounds);
 		Assert.Equal(1, GoogleMobileAdsDemoScript.interstitialsShown);
 		Assert.Equal(0, Advertisement.shown);
 	}
@@ -76,7 +76,7 @@ public class MenuTests : SceneTest {
 		Menu().showsettings = true;
 		Run("click 700 600");
 		Assert.Equal(0, Application.loadedLevel);
-		Assert.Empty(Engine.sounds);
+		Assert.DoesNotContain("Buttonclicksound", Engine.sounds);
 	}
 
 	[Fact]

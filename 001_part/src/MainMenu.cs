@@ -97,6 +97,7 @@ public class MainMenu : MonoBehaviour {
 		else
 		{
 			PlayerPrefs.SetInt("soundt",1);
+			audio.Play();
 			sound=true;
 		}
 		

@@ -31,7 +31,8 @@ public bool carParked = false;		//controls actions after car has parked
 [HideInInspector] 
 public bool trailerParked = false;	//controls actions after trailer has parked
 private Car jeep;
-private bool isTrailer;
+// Ticked in the scene of a level with a trailer, as levelnumber is set there.
+public bool isTrailer;
 [HideInInspector]
 private bool help = false;
 public bool gameover;
@@ -69,7 +70,7 @@ public void Awake(){
 jeep = GameObject.FindGameObjectWithTag("car").GetComponent<Car>();
 }
 public void Start () {
-showaddfull=true;sensitivitycontroladd = 1.0f;ispaused=false;gameover=false;camint = 0;
+showaddfull=true;sensitivitycontroladd = 1.0f;ispaused=false;Time.timeScale=1;gameover=false;camint = 0;
 levelcount = Application.loadedLevel; if(PlayerPrefs.HasKey("soundt")){if(PlayerPrefs.GetInt("soundt")==1){usesound=true;}else{usesound=false;}}
 // Scene count minus one, taken as the index of the last scene, since scene 0 is the home screen.
 totalstages = Application.levelCount;totalstages--;
@@ -139,8 +140,7 @@ setTimer = true;
 	jeep.OutOfTime();
 }
 /// <summary>
-/// Ends the run like a crash but plays no sound; cargoLost alone does not bring up the game-over
-/// screen in OnGUI.
+/// Ends the run like a crash but plays no sound; OnGUI shows the same game-over screen.
 /// </summary>
 public void CargoLost() {
 jeep.gameover = true;
@@ -195,8 +195,8 @@ if(!gameover){
 	// so camarray must hold at least five cameras.
 	if(GUI.Button(new Rect(originalWid-275,originalHeig-1549,288,288),"",camswitch)){camint+=1;if(camint>camarray.Length-1){camint=0;}switch(camint){case 0:camarray[0].gameObject.SetActive(true);camarray[1].gameObject.SetActive(false);camarray[2].gameObject.SetActive(false);camarray[3].gameObject.SetActive(false);camarray[4].gameObject.SetActive(false);break;case 1:camarray[1].gameObject.SetActive(true);camarray[0].gameObject.SetActive(false);camarray[2].gameObject.SetActive(false);camarray[3].gameObject.SetActive(false);camarray[4].gameObject.SetActive(false);break;case 2:camarray[2].gameObject.SetActive(true);camarray[0].gameObject.SetActive(false);camarray[1].gameObject.SetActive(false);camarray[3].gameObject.SetActive(false);camarray[4].gameObject.SetActive(false);break;case 3:camarray[3].gameObject.SetActive(true);camarray[0].gameObject.SetActive(false);camarray[1].gameObject.SetActive(false);camarray[2].gameObject.SetActive(false);camarray[4].gameObject.SetActive(false);break;case 4:camarray[4].gameObject.SetActive(true);camarray[0].gameObject.SetActive(false);camarray[1].gameObject.SetActive(false);camarray[2].gameObject.SetActive(false);camarray[3].gameObject.SetActive(false);break;}}
 GUI.Label(new Rect(originalWid-1862,originalHeig-1483,100,100),levelTime,timestyle);
-// Pausing sets timeScale to 0, and every exit path has to set it back to 1 or the next scene stays
-// frozen.
+// Pausing sets timeScale to 0; Continue sets it back to 1, and so does Start, so a scene left while
+// paused does not load frozen.
 if(GUI.Button(new Rect(originalWid-2031,originalHeig-1512,149,162),"",pausebutton)){PlayerPrefs.SetString("ShowAddfullscreen","true");if(ispaused){ispaused=false;Time.timeScale=1;}else{ispaused=true;Time.timeScale=0;}}GUI.depth=0;
 if(ispaused)
 {
@@ -313,8 +313,8 @@ if(GUI.Button(new Rect(originalWid-1367,originalHeig-765,664,237),"",playagainbu
 if(nextLevel) 
 {GUI.Label(new Rect(originalWid-1332,originalHeig-1211,538,142),"",(GUIStyle)Clear);			Clear="clear";
 } 
-// Cargo loss sets neither flag, so it shows no game-over screen.
-if(crashed||outOfTime)
+// A crash, the clock running out and cargo loss all end on this screen.
+if(crashed||outOfTime||cargoLost)
 {
 GUI.DrawTexture(new Rect(originalWid-2048,originalHeig-1550,2048,1550),backgroudimg);
 GUI.DrawTexture(new Rect(originalWid-1800,originalHeig-1400,1600,1200),backwindow); 
