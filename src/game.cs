@@ -311,7 +311,7 @@ if(GUI.Button(new Rect(originalWid-1367,originalHeig-765,664,237),"",playagainbu
 }
 
 if(nextLevel) 
-{GUI.Label(new Rect(originalWid-1332,originalHeig-1211,538,142),"",(GUIStyle)Clear);			Clear="clear";
+{GUI.Label(new Rect(originalWid-1332,originalHeig-1211,538,142),"",Clear);			Clear="clear";
 } 
 // A crash, the clock running out and cargo loss all end on this screen.
 if(crashed||outOfTime||cargoLost)
