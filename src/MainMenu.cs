@@ -49,7 +49,7 @@ public class MainMenu : MonoBehaviour {
 	public int[] yvalues;
 	public bool showsettings=false;
 	private int totalstages=12;
-	private int Unloackstages;
+	private int unlockedStages;
 
 	public int dummyvar;
 	private bool isloading;
@@ -157,7 +157,7 @@ public class MainMenu : MonoBehaviour {
 			}
 			 if(GUI.Button(new Rect(originalWid-889,originalHeig-500,979,509),"",speedboat))
 			{
-				Unloackstages=PlayerPrefs.GetInt("UnlockStageboat11");
+				unlockedStages=PlayerPrefs.GetInt("UnlockStageboat11");
 				
 				
 					if(sound)
